@@ -1,0 +1,41 @@
+using UnityEngine;
+
+/// <summary>
+/// Handles spawn point 4.
+/// </summary>
+public class spowner_4 : MonoBehaviour
+{
+    public Rigidbody cristal;
+
+
+    public Transform spowner;
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (collision_cristal.randomNumber == 4)
+        {
+            // Rerolls if this was the last point used.
+            if (collision_cristal.cristalCheck == 4)
+            {
+                // Rerolls in the range 1 to 8; whichever spawner matches next frame takes it.
+                collision_cristal.randomNumber = Random.Range(1, 9);
+            }
+            else
+            {
+                Rigidbody shootInstance =
+                Instantiate(cristal, spowner.position, spowner.rotation) as Rigidbody;
+
+                // Cleared so only one crystal appears per pickup.
+                collision_cristal.randomNumber = 0;
+                collision_cristal.cristalCheck = 4;
+            }
+        }
+    }
+}

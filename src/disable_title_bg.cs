@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class disable_title_bg : MonoBehaviour {
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Hides the title background once the player has clicked.
+        if (clic_to_continue.clicToContinue == 1)
+        {
+            GetComponent<Animation>().Play("disable_title_bg");
+        }
+    }
+}

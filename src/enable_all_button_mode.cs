@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class enable_all_button_mode : MonoBehaviour
+{
+   
+    void Update()
+    {
+        // The mode buttons appear after Play is clicked.
+        if (play.enableMode == 1)
+        {
+            GetComponent<Animation>().Play("enable_all_button_mode");
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class enable_main_menu_text : MonoBehaviour
+{
+    void Update()
+    {
+        // Text layer of the play button.
+        if (clic_to_continue.clicToContinue == 1)
+        {
+            GetComponent<Animation>().Play("enable_play_text");
+        }
+    }
+}

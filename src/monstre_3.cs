@@ -1,0 +1,49 @@
+using UnityEngine;
+
+/// <summary>
+/// Same as monstre_1, with its own animations and light flag.
+/// </summary>
+public class monstre_3 : MonoBehaviour
+{
+    public static int monstre_light_3 = 0;
+    private void Start()
+    {
+
+    }
+
+    void move_monstre_3()
+    {
+        GetComponent<Animation>().Play("monstre_3");
+    }
+
+    void spown_monstre_3()
+    {
+        // Light flag returns to 0 once the monster respawns.
+        GetComponent<Animation>().Play("monstre_spown_3");
+        monstre_light_3 = 0;
+        Invoke("move_monstre_3", 1.5f);
+
+    }
+
+    void Update()
+    {
+
+    }
+
+    void OnCollisionEnter(Collision col)
+    {
+        // Matches the name Unity gives a clone of the shot collider prefab.
+        if (col.gameObject.name == "shoot_collider_1(Clone)")
+        {
+            GetComponent<Animation>().Play("tombe");
+            monstre_light_3 = 1;
+            // Each hit queues another respawn.
+            Invoke("spown_monstre_3", 7);
+        }
+        if (col.gameObject.name == "collision_player")
+        {
+            // -1 is the end-of-round signal.
+            count_down_2.minute = -1;
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class nombreDeCristal_to_0 : MonoBehaviour {
+
+    /// <summary>
+    /// The crystal count is static and survives scene loads, so it has to be reset here.
+    /// </summary>
+    void Start () {
+        cristal_compt_script.nombreDeCristal = 0;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}

@@ -11,7 +11,6 @@ public class collision_cristal : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-        cristalCheck = 0;
         cristalDestroy = 0;
 	}
 

@@ -37,7 +37,7 @@ namespace UnityEngine
 
     public static class Application
     {
-        public static bool quitAsked { get; internal set; }
+        public static bool quitAsked { get; private set; }
 
         public static void Quit()
         {

@@ -38,8 +38,9 @@ public class monstre_1 : MonoBehaviour
         {
             GetComponent<Animation>().Play("tombe");
             monstre_light_1 = 1;
-            // Each hit queues another respawn, so several hits during the fall mean several
-            // respawns.
+            // A new hit drops the pending respawn or walk, so the monster respawns once, seven
+            // seconds after the last hit.
+            CancelInvoke();
             Invoke("spown_monstre", 7);
         }
         if (col.gameObject.name == "collision_player")

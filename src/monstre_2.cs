@@ -38,6 +38,7 @@ public class monstre_2 : MonoBehaviour
             GetComponent<Animation>().Play("tombe");
             monstre_light_2 = 1;
             // The walk animation starts 1.5 s after the respawn clip begins, 8.5 s after the hit.
+            CancelInvoke();
             Invoke("spown_monstre_2", 7);
         }
         if (col.gameObject.name == "collision_player")

@@ -37,7 +37,8 @@ public class monstre_3 : MonoBehaviour
         {
             GetComponent<Animation>().Play("tombe");
             monstre_light_3 = 1;
-            // Each hit queues another respawn.
+            // A new hit drops the pending respawn or walk, so the monster respawns once.
+            CancelInvoke();
             Invoke("spown_monstre_3", 7);
         }
         if (col.gameObject.name == "collision_player")

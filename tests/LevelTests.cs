@@ -125,6 +125,32 @@ public class LevelTests : SceneTest
         AssertMonsters("monstre_", "normal");
     }
 
+    [Fact]
+    public void AMonsterShotAgainWhileDownOrRisingFallsAndRespawnsOnlyAfterTheLastHit()
+    {
+        System.Action hitAll = () =>
+        {
+            Fire();
+            for (int n = 1; n <= 4; n++)
+            {
+                Touch("shoot_collider_1(Clone)", "monstre_" + n);
+            }
+        };
+        hitAll();
+        Run(3);
+        hitAll();
+        Run(6.9f);
+        AssertMonsters("tombe", "hit");
+        Run(0.2f);
+        AssertMonsters("monstre_spown_", "normal");
+        hitAll();
+        Run(2);
+        AssertMonsters("tombe", "hit");
+        Run(20);
+        AssertMonsters("monstre_", "normal");
+        Assert.Equal(8, Logged("plays monstre_spown_"));
+    }
+
     // Each monster plays the clip, with its number where the clip name ends with '_', and its light shows that material.
     static void AssertMonsters(string clip, string material)
     {

@@ -117,6 +117,11 @@ namespace UnityEngine
             invokes.Add((time + delay, script, script.GetType().GetMethod(methodName, Methods)));
         }
 
+        internal static void CancelInvoke(MonoBehaviour script)
+        {
+            invokes.RemoveAll(i => i.script == script);
+        }
+
         internal static void Destroy(GameObject target, float delay)
         {
             destroys.Add((time + delay, target));

@@ -100,5 +100,13 @@ namespace UnityEngine
         {
             Engine.Invoke(this, methodName, time);
         }
+
+        /// <summary>
+        /// Drops every Invoke call still pending on this script.
+        /// </summary>
+        public void CancelInvoke()
+        {
+            Engine.CancelInvoke(this);
+        }
     }
 }

@@ -110,11 +110,7 @@ public class LevelTests : SceneTest
     [Fact]
     public void AShotMonsterFallsLightsUpAndRespawns()
     {
-        Fire();
-        for (int n = 1; n <= 4; n++)
-        {
-            Touch("shoot_collider_1(Clone)", "monstre_" + n);
-        }
+        ShootAllMonsters();
         Run(0.1f);
         AssertMonsters("tombe", "hit");
         Run(6.8f);
@@ -128,27 +124,28 @@ public class LevelTests : SceneTest
     [Fact]
     public void AMonsterShotAgainWhileDownOrRisingFallsAndRespawnsOnlyAfterTheLastHit()
     {
-        System.Action hitAll = () =>
-        {
-            Fire();
-            for (int n = 1; n <= 4; n++)
-            {
-                Touch("shoot_collider_1(Clone)", "monstre_" + n);
-            }
-        };
-        hitAll();
+        ShootAllMonsters();
         Run(3);
-        hitAll();
+        ShootAllMonsters();
         Run(6.9f);
         AssertMonsters("tombe", "hit");
         Run(0.2f);
         AssertMonsters("monstre_spown_", "normal");
-        hitAll();
+        ShootAllMonsters();
         Run(2);
         AssertMonsters("tombe", "hit");
         Run(20);
         AssertMonsters("monstre_", "normal");
         Assert.Equal(8, Logged("plays monstre_spown_"));
+    }
+
+    static void ShootAllMonsters()
+    {
+        Fire();
+        for (int n = 1; n <= 4; n++)
+        {
+            Touch("shoot_collider_1(Clone)", "monstre_" + n);
+        }
     }
 
     // Each monster plays the clip, with its number where the clip name ends with '_', and its light shows that material.

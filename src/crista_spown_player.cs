@@ -31,26 +31,19 @@ public class crista_spown_player : MonoBehaviour
             collision_cristal.cristalDestroy = 0;
             // All seven pieces share one spawn point and rotation; their spread comes from their
             // own prefabs.
-            Rigidbody shootInstance =
-            Instantiate(c_a_1, spowner_cristal_player.position, spowner_cristal_player.rotation) as Rigidbody;
+            Instantiate(c_a_1, spowner_cristal_player.position, spowner_cristal_player.rotation);
 
-            shootInstance =
-            Instantiate(c_a_2, spowner_cristal_player.position, spowner_cristal_player.rotation) as Rigidbody;
+            Instantiate(c_a_2, spowner_cristal_player.position, spowner_cristal_player.rotation);
 
-            shootInstance =
-            Instantiate(c_a_3, spowner_cristal_player.position, spowner_cristal_player.rotation) as Rigidbody;
+            Instantiate(c_a_3, spowner_cristal_player.position, spowner_cristal_player.rotation);
 
-            shootInstance =
-            Instantiate(c_a_4, spowner_cristal_player.position, spowner_cristal_player.rotation) as Rigidbody;
+            Instantiate(c_a_4, spowner_cristal_player.position, spowner_cristal_player.rotation);
 
-            shootInstance =
-            Instantiate(c_a_5, spowner_cristal_player.position, spowner_cristal_player.rotation) as Rigidbody;
+            Instantiate(c_a_5, spowner_cristal_player.position, spowner_cristal_player.rotation);
 
-            shootInstance =
-            Instantiate(c_a_6, spowner_cristal_player.position, spowner_cristal_player.rotation) as Rigidbody;
+            Instantiate(c_a_6, spowner_cristal_player.position, spowner_cristal_player.rotation);
 
-            shootInstance =
-            Instantiate(c_a_7, spowner_cristal_player.position, spowner_cristal_player.rotation) as Rigidbody;
+            Instantiate(c_a_7, spowner_cristal_player.position, spowner_cristal_player.rotation);
 
             // One sound per pickup, whatever the number of pieces.
             cristalSound.Play();

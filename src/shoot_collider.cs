@@ -35,7 +35,7 @@ public class shoot_collider : MonoBehaviour
         if (Input.GetButtonDown("Fire1") && autorisation_pause == 0 && autorisation == 0)
         {
             Rigidbody shootInstance =
-            Instantiate(shoot_collider_1, spowner.position, spowner.rotation) as Rigidbody;
+            Instantiate(shoot_collider_1, spowner.position, spowner.rotation);
 
             // Force 2500 is pushed along the spawner's up axis.
             shootInstance.AddForce(spowner.up * force);

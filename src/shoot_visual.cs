@@ -35,7 +35,7 @@ public class shoot_visual : MonoBehaviour
         if (Input.GetButtonDown("Fire1") && autorisation_2_pause == 0 && autorisation_2 == 0)
         {
             Rigidbody shootInstance =
-            Instantiate(shoot_visual_1, spowner.position, spowner.rotation) as Rigidbody;
+            Instantiate(shoot_visual_1, spowner.position, spowner.rotation);
 
             shootInstance.AddForce(spowner.up * force);
             gunSound.Play();

@@ -31,8 +31,7 @@ public class spowner_1 : MonoBehaviour
             }
             else
             {
-                Rigidbody shootInstance =
-                Instantiate(cristal, spowner.position, spowner.rotation) as Rigidbody;
+                Instantiate(cristal, spowner.position, spowner.rotation);
                 // Clearing it keeps any other spawner from spawning too.
                 collision_cristal.randomNumber = 0;
                 collision_cristal.cristalCheck = 1;

@@ -29,8 +29,7 @@ public class spowner_3 : MonoBehaviour
             }
             else
             {
-                Rigidbody shootInstance =
-                Instantiate(cristal, spowner.position, spowner.rotation) as Rigidbody;
+                Instantiate(cristal, spowner.position, spowner.rotation);
 
                 // Cleared so only one crystal appears per pickup.
                 collision_cristal.randomNumber = 0;
